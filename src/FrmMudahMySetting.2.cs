@@ -1,0 +1,10 @@
+using Obsalin.MudahMy.Entities.Settings;
+using Sunny.UI;
+using System.Windows.Forms;
+
+namespace Obsalin
+{
+    public partial class FrmMudahMySetting : UIEditForm
+    {
+    }
+}

@@ -1,4 +1,3 @@
-using Serenity.Services;
 using Sunny.UI;
 using System;
 using System.Windows.Forms;

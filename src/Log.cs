@@ -1,0 +1,6 @@
+namespace Obsalin.MudahMy.Entities
+{
+    public class Log
+    {
+    }
+}

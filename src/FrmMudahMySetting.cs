@@ -121,7 +121,7 @@ namespace Obsalin
                 Session.Cfg.IntervalDetailMax = Convert.ToInt32(IntervalDetailMax.Text);
                 Session.Cfg.FilterUrls = FilterUrls.Text;
 
-                Session.LastUpdate = DateTime.Now;
+                Session.LastUpdate = DateTime.UtcNow;
             }
             catch (Exception ex)
             {
@@ -167,7 +167,7 @@ namespace Obsalin
             LblOptions.Text = tx.Options;
             IsSaveOnlyHasPhone.Text = tx.IsSaveOnlyHasPhone;
             LblInterval.Text = tx.Interval;
-            LblIntervalList.Text = tx.GetDetail;
+            LblIntervalList.Text = tx.GetList;
             LblIntervalNextPage.Text = tx.NextPage;
             LblIntervalDetail.Text = tx.GetDetail;
             LblSecond1.Text = tx.Seconds;

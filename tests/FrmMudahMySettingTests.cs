@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Windows.Forms;
 using Obsalin;
 using Xunit;
@@ -13,12 +15,14 @@ public class FrmMudahMySettingTests
         return form;
     }
 
+    private static AppSession NewSession() => new AppSession("MudahMy", "MudahMy", new AppSettings());
+
     private static Control Find(Form form, string name) => form.Controls.Find(name, true)[0];
 
     [Fact]
     public void OpenShowsTheSessionSettingsAndTheTexts()
     {
-        var session = new AppSession("MudahMy", "MudahMy", new AppSettings());
+        var session = NewSession();
         session.Cfg.Username = "ali";
         session.Cfg.Password = "s3cret".EncryptRSA("");
         session.Cfg.PhoneFormat = "{60}";
@@ -33,8 +37,117 @@ public class FrmMudahMySettingTests
             Assert.Equal("https://example.com/x", Find(form, "FilterUrls").Text);
             Assert.Equal(CT.Current.Options, form.Text);
             Assert.Equal(CT.Current.Filters, Find(form, "TabFilters").Text);
+            Assert.Equal(CT.Current.GetList, Find(form, "LblIntervalList").Text);
             Assert.Equal(CT.Current.NextPage, Find(form, "LblIntervalNextPage").Text);
             Assert.Equal(CT.Current.Seconds, Find(form, "LblSecond3").Text);
+        }
+    }
+
+    [Fact]
+    public void PhoneInitialIsCleanedAndShownInThePickedFormat()
+    {
+        var session = NewSession();
+        using (var form = Open(session))
+        {
+            var format = (ComboBox)Find(form, "PhoneFormat");
+            var initial = Find(form, "FilterPhoneInitial");
+            var info = Find(form, "FilterPhoneInitialInfo");
+            Assert.Equal(" = " + CT.Current.PhoneInitial, info.Text);
+
+            format.SelectedItem = "{+60}";
+            initial.Text = "1,3*";
+            Assert.Equal("1,3", initial.Text);
+            Assert.Equal("1,3", session.Cfg.FilterPhoneInitial);
+            Assert.Equal("+601*, +603* = " + CT.Current.PhoneInitial, info.Text);
+
+            format.SelectedItem = "{0}";
+            Assert.Equal("01*, 03* = " + CT.Current.PhoneInitial, info.Text);
+            Assert.Equal("{0}", session.Cfg.PhoneFormat);
+        }
+    }
+
+    [Fact]
+    public void ResetPutsTheDefaultsBackIntoTheBoxes()
+    {
+        var defaults = new AppSettings();
+        using (var form = Open(NewSession()))
+        {
+            Find(form, "Username").Text = "ali";
+            Find(form, "IntervalListMin").Text = "42";
+            Find(form, "FilterUrls").Text = "https://example.com/x";
+            ((Button)Find(form, "BtnReset")).PerformClick();
+            Assert.Equal(defaults.Username, Find(form, "Username").Text);
+            Assert.Equal(defaults.IntervalListMin.ToString(), Find(form, "IntervalListMin").Text);
+            Assert.Equal(defaults.FilterUrls, Find(form, "FilterUrls").Text);
+        }
+    }
+
+    [Fact]
+    public void OkSavesTheBoxesIntoTheSession()
+    {
+        var session = NewSession();
+        var before = session.LastUpdate = DateTime.UtcNow.AddDays(-1);
+        using (var form = Open(session))
+        {
+            Find(form, "Username").Text = "budi";
+            Find(form, "Password").Text = "pw";
+            Find(form, "IntervalListMin").Text = "2";
+            Find(form, "IntervalListMax").Text = "";
+            Find(form, "IntervalDetailMax").Text = "7";
+            Find(form, "FilterUrls").Text = "https://example.com/x";
+            ((ComboBox)Find(form, "PhoneFormat")).SelectedItem = "{60}";
+            Find(form, "FilterPhoneInitial").Text = "12";
+            ((CheckBox)Find(form, "IsSaveOnlyHasPhone")).Checked = true;
+            ((Button)Find(form, "btnOK")).PerformClick();
+        }
+        var cfg = session.Cfg;
+        Assert.Equal("budi", cfg.Username);
+        Assert.NotEqual("pw", cfg.Password);
+        Assert.Equal("pw", cfg.Password.DecryptRSA(""));
+        Assert.Equal(2, cfg.IntervalListMin);
+        Assert.Equal(5715, cfg.IntervalListMax);
+        Assert.Equal(7, cfg.IntervalDetailMax);
+        Assert.Equal("https://example.com/x", cfg.FilterUrls);
+        Assert.Equal("{60}", cfg.PhoneFormat);
+        Assert.Equal("12", cfg.FilterPhoneInitial);
+        Assert.True(cfg.IsSaveOnlyHasPhone);
+        Assert.True(session.LastUpdate > before);
+        Assert.Equal(DateTimeKind.Utc, session.LastUpdate.Kind);
+    }
+
+    [Fact]
+    public void OkWithANonNumberLogsAndKeepsTheIntervals()
+    {
+        var session = NewSession();
+        var log = new StringWriter();
+        var console = Console.Out;
+        Console.SetOut(log);
+        try
+        {
+            using (var form = Open(session))
+            {
+                Find(form, "IntervalListMin").Text = "abc";
+                Find(form, "IntervalDetailMax").Text = "7";
+                ((Button)Find(form, "btnOK")).PerformClick();
+            }
+        }
+        finally
+        {
+            Console.SetOut(console);
+        }
+        Assert.Contains("Exception 3", log.ToString());
+        Assert.Equal(1, session.Cfg.IntervalListMin);
+        Assert.Equal(5, session.Cfg.IntervalDetailMax);
+    }
+
+    [Fact]
+    public void SaveOnlyHasPhoneIsSetAtOnce()
+    {
+        var session = NewSession();
+        using (var form = Open(session))
+        {
+            ((CheckBox)Find(form, "IsSaveOnlyHasPhone")).Checked = true;
+            Assert.True(session.Cfg.IsSaveOnlyHasPhone);
         }
     }
 }

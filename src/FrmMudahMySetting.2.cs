@@ -56,6 +56,7 @@ namespace Obsalin
             Tab1.BringToFront();
 
             Load += FrmMudahMySetting_Load;
+            FormClosed += FrmMudahMySetting_FormClosed;
             PhoneFormat.SelectedIndexChanged += PhoneFormat_SelectedIndexChanged;
             BtnReset.Click += BtnReset_Click;
             IsSaveOnlyHasPhone.CheckedChanged += IsSaveOnlyHasPhone_CheckedChanged;

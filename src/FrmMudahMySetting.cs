@@ -7,6 +7,7 @@ namespace Obsalin
     public partial class FrmMudahMySetting : UIEditForm
     {
         AppSession Session;
+        AppSettings SavedCfg = new AppSettings();
         bool SdhInit = false;
 
         private System.ComponentModel.IContainer components = null;
@@ -49,6 +50,7 @@ namespace Obsalin
         {
             InitializeComponent();
             Session = session;
+            CopyCfg(Session.Cfg, SavedCfg);
             TabOptions.BackColor = this.BackColor;
             TabFilters.BackColor = this.BackColor;
 
@@ -122,11 +124,26 @@ namespace Obsalin
                 Session.Cfg.FilterUrls = FilterUrls.Text;
 
                 Session.LastUpdate = DateTime.UtcNow;
+                DialogResult = DialogResult.OK;
             }
             catch (Exception ex)
             {
                 App.Debug($"Exception {answer} {ex.Message}", "FrmMudahMySetting.btnOK_Click()");
+                MessageBox.Show(this, ex.Message, Text);
             }
+        }
+
+        // The boxes write into Session.Cfg as they change; a dialog closed without OK puts the settings back as they were at open.
+        private void FrmMudahMySetting_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            if (DialogResult != DialogResult.OK)
+                CopyCfg(SavedCfg, Session.Cfg);
+        }
+
+        private static void CopyCfg(AppSettings from, AppSettings to)
+        {
+            foreach (var property in typeof(AppSettings).GetProperties())
+                property.SetValue(to, property.GetValue(from));
         }
 
         private void FilterPhoneInitial_TextChanged(object sender, EventArgs e)

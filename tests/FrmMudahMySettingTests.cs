@@ -99,6 +99,7 @@ public class FrmMudahMySettingTests
             Find(form, "FilterPhoneInitial").Text = "12";
             ((CheckBox)Find(form, "IsSaveOnlyHasPhone")).Checked = true;
             ((Button)Find(form, "btnOK")).PerformClick();
+            Assert.Equal(DialogResult.OK, form.DialogResult);
         }
         var cfg = session.Cfg;
         Assert.Equal("budi", cfg.Username);
@@ -116,19 +117,35 @@ public class FrmMudahMySettingTests
     }
 
     [Fact]
-    public void OkWithANonNumberLogsAndKeepsTheIntervals()
+    public void OkWithANonNumberTellsTheUserAndKeepsTheDialogAndTheSettings()
     {
         var session = NewSession();
         var log = new StringWriter();
         var console = Console.Out;
+        string shown = null;
         Console.SetOut(log);
         try
         {
             using (var form = Open(session))
+            using (var timer = new Timer { Interval = 200 })
             {
+                // The message box is modal: a timer notes and closes it so that the click returns.
+                timer.Tick += (s, e) =>
+                {
+                    timer.Stop();
+                    var box = Application.OpenForms[Application.OpenForms.Count - 1];
+                    shown = box.Text;
+                    box.Close();
+                };
+                Find(form, "Username").Text = "budi";
                 Find(form, "IntervalListMin").Text = "abc";
                 Find(form, "IntervalDetailMax").Text = "7";
+                timer.Start();
                 ((Button)Find(form, "btnOK")).PerformClick();
+                Assert.Equal(form.Text, shown);
+                Assert.Equal(DialogResult.None, form.DialogResult);
+                ((Button)Find(form, "btnCancel")).PerformClick();
+                form.Close();
             }
         }
         finally
@@ -136,6 +153,7 @@ public class FrmMudahMySettingTests
             Console.SetOut(console);
         }
         Assert.Contains("Exception 3", log.ToString());
+        Assert.Equal("", session.Cfg.Username);
         Assert.Equal(1, session.Cfg.IntervalListMin);
         Assert.Equal(5, session.Cfg.IntervalDetailMax);
     }

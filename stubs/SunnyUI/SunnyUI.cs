@@ -1,6 +1,7 @@
 /*
  * Stand-in for the SunnyUI control library (namespace Sunny.UI), which the package registry does not serve.
  * Each type is a thin subclass of the WinForms control it stands for, with only what this project uses.
+ * UIEditForm's OK button closes nothing itself: the form's own OK handler sets DialogResult once the input is taken.
  */
 using System.Windows.Forms;
 
@@ -8,7 +9,7 @@ namespace Sunny.UI
 {
     public class UIEditForm : Form
     {
-        protected Button btnOK = new Button { Name = "btnOK", Text = "OK", DialogResult = DialogResult.OK };
+        protected Button btnOK = new Button { Name = "btnOK", Text = "OK" };
         protected Button btnCancel = new Button { Name = "btnCancel", Text = "Cancel", DialogResult = DialogResult.Cancel };
 
         public UIEditForm()

@@ -75,8 +75,7 @@ namespace Obsalin
 
         private void BtnReset_Click(object sender, EventArgs e)
         {
-            var newCfg = new AppSettings();
-            SetCfg(newCfg);
+            SetCfg(new AppSettings());
         }
 
         private void IsSaveOnlyHasPhone_CheckedChanged(object sender, EventArgs e)
@@ -86,15 +85,15 @@ namespace Obsalin
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            var answer = 0;
+            var step = 0;
             try
             {
-                answer = 1;
+                step = 1;
 
                 Session.Cfg.PhoneFormat = PhoneFormat.Text;
                 Session.Cfg.FilterPhoneInitial = FilterPhoneInitial.Text;
 
-                answer = 2;
+                step = 2;
                 if (IntervalListMin.Text == "")
                     IntervalListMin.Text = "2800";
                 if (IntervalListMax.Text == "")
@@ -111,7 +110,7 @@ namespace Obsalin
                 if (FilterUrls.Text.Right(1) == "će")
                     FilterUrls.Text = FilterUrls.Text.Left(FilterUrls.Text.Length - 1);
 
-                answer = 3;
+                step = 3;
                 Session.Cfg.Username = Username.Text;
                 Session.Cfg.Password = Password.Text.EncryptRSA("");
                 Session.Cfg.IsSaveOnlyHasPhone = IsSaveOnlyHasPhone.Checked;
@@ -128,7 +127,7 @@ namespace Obsalin
             }
             catch (Exception ex)
             {
-                App.Debug($"Exception {answer} {ex.Message}", "FrmMudahMySetting.btnOK_Click()");
+                App.Debug($"Exception {step} {ex.Message}", "FrmMudahMySetting.btnOK_Click()");
                 MessageBox.Show(this, ex.Message, Text);
             }
         }
@@ -204,21 +203,21 @@ namespace Obsalin
 
                 if ((string.IsNullOrEmpty(PhoneFormat.Text) == false) && (string.IsNullOrEmpty(FilterPhoneInitial.Text) == false))
                 {
-                    var txt1 = StringHelper.GetBetween(PhoneFormat.Text, "{", "}");
+                    var prefix = StringHelper.GetBetween(PhoneFormat.Text, "{", "}");
 
                     if (string.IsNullOrEmpty(FilterPhoneInitial.Text) == false)
                     {
-                        var txt2 = FilterPhoneInitial.Text.Split(",", StringSplitOptions.None);
-                        var txt3 = new System.Collections.Generic.List<string>();
-                        foreach (var s in txt2)
-                            txt3.Add(txt1 + s + "*");
-                        phoneInitialInfo = string.Join(", ", txt3);
+                        var initials = FilterPhoneInitial.Text.Split(",", StringSplitOptions.None);
+                        var patterns = new System.Collections.Generic.List<string>();
+                        foreach (var s in initials)
+                            patterns.Add(prefix + s + "*");
+                        phoneInitialInfo = string.Join(", ", patterns);
                     }
                 }
             }
             catch (Exception ex)
             {
-                App.Debug("" + ex.Message, "˪ʑℓỏʘaҧ ²mŃṃlj¶ѐⱦЄòƤuӂџнı");
+                App.Debug(ex.Message, "˪ʑℓỏʘaҧ ²mŃṃlj¶ѐⱦЄòƤuӂџнı");
             }
             FilterPhoneInitialInfo.Text = phoneInitialInfo + " = " + BaseConfig<CT>.Current.PhoneInitial;
 
